@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class MUVE : MonoBehaviour {
+
+    [SerializeField] private Transform GC;
+    [SerializeField] private LayerMask PM;
+
+    private bool jump;
+    private Rigidbody RB;
+    private float HI;
+
+    private bool G;
+    void Start()
+    {
+        RB = GetComponent<Rigidbody>();
+    }
+
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Space))
+            jump = true;
+
+        HI = Input.GetAxis("horizontal");
+    }
+
+    private void FixedUpdate()
+    {
+        RB.velocity = new Vector3(HI, RB.velocity.y, 0);
+       
+
+        if (Physics.OverlapSphere(
+            GC.position, 0.1f, PM).Length == 0)
+            return;
+
+
+        if (jump)
+        {
+            RB.AddForce(Vector3.up*3, ForceMode.VelocityChange);
+            jump = false;
+            
+        }
+    }
+    private void OnCollisionEnter(Collision collision)
+    {
+        G = true;
+    }
+    private void OnCollisionExit(Collision collision)
+    {
+        G = false;
+    }
+}

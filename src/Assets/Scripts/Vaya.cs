@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Vaya : MonoBehaviour
+{
+    public void Exitgame()
+    {
+        Application.Quit();
+    }
+}
