@@ -15,7 +15,7 @@ public class CambiarEscena : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetMouseButton(323))
+        if (Input.GetMouseButton(0))
         {
             CambiarNivel(indiceNivel);
         }

@@ -20,7 +20,7 @@ public class MUVE : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Space))
             jump = true;
 
-        HI = Input.GetAxis("horizontal");
+        HI = Input.GetAxis("Horizontal");
     }
 
     private void FixedUpdate()
