@@ -27,7 +27,7 @@ public class EscenaTest
     [Fact]
     public void LaPantallaNegraSeVaALosDosSegundos()
     {
-        Assert.Contains("negro 5%", Jugar(new string('|', 98)));
+        Assert.Contains("negro 5%", Jugar("D" + new string('|', 99)));
         Assert.Contains("negro fuera", Jugar(""));
     }
 

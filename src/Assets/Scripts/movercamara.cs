@@ -7,7 +7,7 @@ public class movercamara : MonoBehaviour
     public Transform target;
     public Transform target2;
     public Image plane;
-    private float ValorAlfaDeseadoTelaNegra;
+    private float ValorAlfaDeseadoTelaNegra = 1f;
 
     void FixedUpdate()
     {
