@@ -12,11 +12,11 @@ public class Cambiodeescenaporinteracción : MonoBehaviour
     {
         for (int i = 0; i < nverdaderos; i++)
         {
-            verdaderos[i].gameObject.SetActive(true);
+            verdaderos[i].SetActive(true);
         }
         for (int k = 0; k < nfalsos; k++)
         {
-            falsos[k].gameObject.SetActive(false);
+            falsos[k].SetActive(false);
         }
     }
 }
