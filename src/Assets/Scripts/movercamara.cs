@@ -23,7 +23,7 @@ public class movercamara : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.D))
         {
-            float step = speed + Time.deltaTime; ;
+            float step = speed + Time.deltaTime;
             transform.position = Vector3.MoveTowards(transform.position, target.position, step);
         }
 
