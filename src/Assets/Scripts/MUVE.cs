@@ -7,9 +7,9 @@ public class MUVE : MonoBehaviour {
 
     private bool jump;
     private Rigidbody RB;
-    private float HI;
+    private float horizontalInput;
 
-    private bool G;
+    private bool grounded;
     void Start()
     {
         RB = GetComponent<Rigidbody>();
@@ -20,12 +20,12 @@ public class MUVE : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Space))
             jump = true;
 
-        HI = Input.GetAxis("Horizontal");
+        horizontalInput = Input.GetAxis("Horizontal");
     }
 
     private void FixedUpdate()
     {
-        RB.velocity = new Vector3(HI, RB.velocity.y, 0);
+        RB.velocity = new Vector3(horizontalInput, RB.velocity.y, 0);
        
 
         if (Physics.OverlapSphere(
@@ -42,10 +42,10 @@ public class MUVE : MonoBehaviour {
     }
     private void OnCollisionEnter(Collision collision)
     {
-        G = true;
+        grounded = true;
     }
     private void OnCollisionExit(Collision collision)
     {
-        G = false;
+        grounded = false;
     }
 }
